@@ -31,7 +31,7 @@ namespace VelveRex.DataAccess
             try
             {
 
-                string strFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Script\\DataBase.dat");
+                string strFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Script", "DataBase.dat");
                 byte[] raw = null;
                 using (Stream stream = new FileStream(strFile, FileMode.Open, FileAccess.Read, FileShare.Read))
                 {
