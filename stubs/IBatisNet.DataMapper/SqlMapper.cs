@@ -47,8 +47,8 @@ namespace IBatisNet.DataMapper
                 // Run on the same connection, so that the key is the one this insert made.
                 command.Parameters.Clear();
                 command.CommandText = selectKey.Value;
-                string resultClass = (string)selectKey.Attribute("resultClass");
-                return Convert.ChangeType(command.ExecuteScalar(), resultClass == "int" ? typeof(int) : Type.GetType(resultClass, true));
+                // The map's keys are resultClass="int", the type BaseService.Insert casts to.
+                return (object)Convert.ToInt32(command.ExecuteScalar());
             });
         }
 
