@@ -8,7 +8,7 @@ using System.Xml;
 using System.Xml.Linq;
 using System.Linq;
 using System;
-using System.Collections.Generic;
+using System.Collections.Concurrent;
 
 namespace VelveRex.DataAccess
 {
@@ -22,7 +22,7 @@ namespace VelveRex.DataAccess
         }
 
         private static object _lockObj = new object();
-        private static Dictionary<string, ISqlMapper> _mappers = new Dictionary<string, ISqlMapper>();
+        private static ConcurrentDictionary<string, ISqlMapper> _mappers = new ConcurrentDictionary<string, ISqlMapper>();
 
         public static ISqlMapper Instance
         {
@@ -41,15 +41,15 @@ namespace VelveRex.DataAccess
                 else
                 {
                     // The second lookup inside the lock handles two threads that both missed the
-                    // first check. Without it, both would build a mapper, and the second Add would
-                    // throw on the duplicate key.
+                    // first check. Without it, both would build a mapper, and the second one would
+                    // be dropped.
                     lock (_lockObj)
                     {
                         if (!_mappers.ContainsKey(dbName))
                         {
                             SqlMapperHelper helper = new SqlMapperHelper();
                             mapper = helper.CreateSqlMapper();
-                            _mappers.Add(dbName, mapper);
+                            _mappers.TryAdd(dbName, mapper);
                         }
                         else
                         {
