@@ -1,8 +1,9 @@
 #!/usr/bin/env bash
 # SQL Server's replacement: installs MariaDB from Debian's packages when it is missing, starts it on
 # 127.0.0.1 in MSSQL mode (or reuses one that answers), and sets up the login user of
-# Script/DataBase.dat, the company databases company_a and company_b with the schema of 002, and
-# in each the stand-ins of SQL Server's system objects that VelveRex calls. Safe to run twice.
+# Script/DataBase.dat, the company databases company_a and company_b with the schema of
+# VelveRex.DataAccess, and in each the stand-ins of SQL Server's system objects that VelveRex
+# calls. Safe to run twice.
 set -euo pipefail
 root=$(cd "$(dirname "$0")/.." && pwd)
 if ! command -v mariadbd >/dev/null; then
@@ -19,7 +20,7 @@ mariadb -e "set global sql_mode = 'MSSQL';
     create user if not exists velverex identified by 'velverex';"
 for db in company_a company_b; do
     mariadb -e "create database if not exists $db; grant all on $db.* to velverex;"
-    mariadb "$db" < "$root/002_VelveRexDataAccess/Schema.sql"
+    mariadb "$db" < "$root/VelveRex.DataAccess/Schema.sql"
     mariadb "$db" <<'SQL'
 create or replace procedure sp_tables()
     select database() as TABLE_QUALIFIER, table_name as TABLE_NAME, table_type as TABLE_TYPE
