@@ -9,7 +9,6 @@ namespace VelveRex.DataAccess
 {
     using Carpa.Web.Script;
     using System.Data;
-    using System.Linq;
 
     public class CommonService
     {
@@ -41,15 +40,13 @@ namespace VelveRex.DataAccess
         {
             // The timeout is set on the caller's helper and is not restored afterwards.
             dbHelper.CommandTimeout = 0;
-            DataTable ret = dbHelper.ExecuteProcedure(procedureName, false);
-            return ret;
+            return dbHelper.ExecuteProcedure(procedureName, false);
         }
 
         public DataTable GetDynamicResult(DbHelper dbHelper, string sql)
         {
             dbHelper.CommandTimeout = 0;
-            DataTable ret = dbHelper.ExecuteSQL(sql);
-            return ret;
+            return dbHelper.ExecuteSQL(sql);
         }
 
         public DataTable GetParameters(string procedureName)
@@ -65,21 +62,21 @@ namespace VelveRex.DataAccess
                 // The result is reduced to the name and type columns, and the @RETURN_VALUE row is
                 // dropped. The '@' is then stripped from each remaining name, so @StartDate
                 // becomes StartDate.
-                DataTable table2 = table.DefaultView.ToTable(false, new string[] { "COLUMN_NAME", "TYPE_NAME" });
-                DataRow[] rowArray = table2.Select("COLUMN_NAME<>'@RETURN_VALUE'");
+                DataTable nameAndType = table.DefaultView.ToTable(false, new string[] { "COLUMN_NAME", "TYPE_NAME" });
+                DataRow[] parameterRows = nameAndType.Select("COLUMN_NAME<>'@RETURN_VALUE'");
                 // Clone copies only the schema, so ImportRow fills an empty table with just the
                 // kept, renamed rows.
-                DataTable table3 = table2.Clone();
-                for (int i = 0; i < rowArray.Count<DataRow>(); i++)
+                DataTable parameters = nameAndType.Clone();
+                for (int i = 0; i < parameterRows.Length; i++)
                 {
-                    rowArray[i]["COLUMN_NAME"] = rowArray[i]["COLUMN_NAME"].ToString().Replace("@", "");
-                    table3.ImportRow(rowArray[i]);
+                    parameterRows[i]["COLUMN_NAME"] = parameterRows[i]["COLUMN_NAME"].ToString().Replace("@", "");
+                    parameters.ImportRow(parameterRows[i]);
                 }
-                if (table3 == null)
+                if (parameters == null)
                 {
                     return new DataTable();
                 }
-                return table3;
+                return parameters;
             }
         }
 
@@ -89,8 +86,7 @@ namespace VelveRex.DataAccess
             {
                 // The name is bracket-quoted with each ']' doubled, so a]b becomes [a]]b]. Only
                 // one row is fetched.
-                DataRow row = dbHelper.ExecuteFirstRowSQL("select top 1 * from " + QuoteIdentifier(tableName));
-                return row;
+                return dbHelper.ExecuteFirstRowSQL("select top 1 * from " + QuoteIdentifier(tableName));
             }
         }
 
@@ -106,12 +102,12 @@ namespace VelveRex.DataAccess
                 DataTable table = dbHelper.ExecuteProcedure("sp_tables");
 
                 // Only the TABLE_NAME column of the sp_tables result is kept.
-                DataTable table2 = table.DefaultView.ToTable(false, new string[] { "TABLE_NAME" });
-                if (table2 == null)
+                DataTable tableNames = table.DefaultView.ToTable(false, new string[] { "TABLE_NAME" });
+                if (tableNames == null)
                 {
                     return new DataTable();
                 }
-                return table2;
+                return tableNames;
             }
         }
     }
