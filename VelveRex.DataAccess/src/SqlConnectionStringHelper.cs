@@ -31,30 +31,29 @@ namespace VelveRex.DataAccess
             try
             {
 
-                string strFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Script", "DataBase.dat");
+                string fileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Script", "DataBase.dat");
                 byte[] raw = null;
-                using (Stream stream = new FileStream(strFile, FileMode.Open, FileAccess.Read, FileShare.Read))
+                using (Stream stream = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read))
                 {
                     raw = new byte[stream.Length];
                     stream.Read(raw, 0, raw.Length);
                 }
 
                 string connString = DecryptConnStr(raw);
-                string[] ss = connString.Split(';');
+                string[] segments = connString.Split(';');
                 string newConn = "";
                 // Each segment gets a trailing ';', and the final one is trimmed off afterwards.
                 // For example, "Data Source=x;Initial Catalog=y" becomes "Data Source=x;Initial
                 // Catalog={0}".
-                for (int i = 0; i < ss.Length; i++)
+                for (int i = 0; i < segments.Length; i++)
                 {
-                    if (ss[i].Contains("Initial Catalog"))
+                    if (segments[i].Contains("Initial Catalog"))
                     {
-                        ss[i] = "Initial Catalog={0}";
+                        segments[i] = "Initial Catalog={0}";
                     }
-                    newConn = newConn + ss[i] + ";";
+                    newConn = newConn + segments[i] + ";";
                 }
-                connString = newConn.Remove((newConn.Length - 1), 1);
-                return connString;
+                return newConn.Remove(newConn.Length - 1, 1);
             }
             catch (DirectoryNotFoundException)
             {
@@ -69,8 +68,7 @@ namespace VelveRex.DataAccess
             int pos = buffer.Length;
             for (int i = 0; i < buffer.Length; i++)
             {
-                byte b = buffer[i];
-                if (b == 13)
+                if (buffer[i] == 13)
                 {
                     pos = i;
                     break;
@@ -90,9 +88,8 @@ namespace VelveRex.DataAccess
 
             for (int i = 0; i < buffer.Length; i++)
             {
-                byte b = buffer[i];
                 // Flips the high bit of every byte.
-                buffer[i] = (byte)(b ^ 0x80);
+                buffer[i] = (byte)(buffer[i] ^ 0x80);
             }
 
             connectString = Encoding.Default.GetString(buffer, 0, buffer.Length);

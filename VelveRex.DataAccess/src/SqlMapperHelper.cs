@@ -47,8 +47,7 @@ namespace VelveRex.DataAccess
                     {
                         if (!_mappers.ContainsKey(dbName))
                         {
-                            SqlMapperHelper helper = new SqlMapperHelper();
-                            mapper = helper.CreateSqlMapper();
+                            mapper = new SqlMapperHelper().CreateSqlMapper();
                             _mappers.TryAdd(dbName, mapper);
                         }
                         else
@@ -79,8 +78,7 @@ namespace VelveRex.DataAccess
 
             DomSqlMapBuilder sqlMapBuilder = new DomSqlMapBuilder();
             sqlMapBuilder.ValidateSqlMapConfig = false;
-            ISqlMapper sqlMapper = sqlMapBuilder.Configure(doc);
-            return sqlMapper;
+            return sqlMapBuilder.Configure(doc);
         }
     }
 }
