@@ -1,6 +1,6 @@
 /*
  * A short example of VelveRex: it plays the web host's part, naming the session's company database
- * from its first argument, and then runs each job once through the library and prints the result.
+ * from its first argument, and then calls each service of the library once and prints the result.
  */
 namespace VelveRex.Example
 {

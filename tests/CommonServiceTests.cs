@@ -1,6 +1,6 @@
 /*
- * The connection job (DbInfo over Script/DataBase.dat) and CommonService's procedure, SQL and
- * schema jobs, on company_a.
+ * The connection string (DbInfo over Script/DataBase.dat) and CommonService's procedures, SQL and
+ * schema reads, on company_a.
  */
 namespace VelveRex.Tests
 {
