@@ -87,7 +87,7 @@ namespace IBatisNet.DataMapper
                         list.Add(row);
                     }
                 }
-                return (IList<T>)list;
+                return list;
             });
         }
 
